@@ -1,0 +1,27 @@
+using System.Web.Mvc;
+using VSoft.Framework.Mvc.Configs;
+using VSoft.Framework.Mvc.Configs.Interfaces;
+
+namespace VBP_WebUI
+{
+    public class FilterConfig : FilterConfigBase<FilterConfig>, IFilterConfig
+    {
+        #region Methods
+
+        public void RegisterFilters(GlobalFilterCollection globalFilterCollection)
+        {
+            RegisterFiltersBase(globalFilterCollection);
+        }
+
+        /// <summary>
+        /// Returning null leaves no exception filter in the global set built by the base
+        /// registration.
+        /// </summary>
+        protected override IExceptionFilter GetExceptionFilter()
+        {
+            return null;
+        }
+
+        #endregion
+    }
+}
