@@ -1,7 +1,7 @@
-using VSoft.BusinessPlatform.Core.VersionServer.Predefined.System;
-using VSoft.Framework;
-using VSoft.Framework.Mvc.Configs;
-using VSoft.Framework.Mvc.Localization;
+using RentaRel.BusinessPlatform.Core.VersionServer.Predefined.System;
+using RentaRel.Framework;
+using RentaRel.Framework.Mvc.Configs;
+using RentaRel.Framework.Mvc.Localization;
 
 namespace VBP_WebUI
 {
@@ -19,7 +19,7 @@ namespace VBP_WebUI
         {
             // The client is resolved once, when configuration is built, and the same instance is
             // captured by the value loader for all later requests.
-            var localizationClient = ObjectBuilder.GetInstance<VSoft.BusinessPlatform.Application.Contracts.IApplicationLocalizationClient>();
+            var localizationClient = ObjectBuilder.GetInstance<RentaRel.BusinessPlatform.Application.Contracts.IApplicationLocalizationClient>();
 
             return new JavaScriptLocalizationConfiguration
             {
@@ -35,10 +35,10 @@ namespace VBP_WebUI
                 ValueLoader =
                     (id, language) =>
                     {
-                        VSoft.BusinessPlatform.Application.Contracts.Language languageInstance;
+                        RentaRel.BusinessPlatform.Application.Contracts.Language languageInstance;
                         // Unknown or unparsable language codes fall back to English, so every key
                         // in the script always gets a value lookup in some language.
-                        return localizationClient.GetLocalizedValue(id, VSoft.BusinessPlatform.Application.Contracts.Language.TryGetLanguage(language, out languageInstance) ? languageInstance : VSoft.BusinessPlatform.Application.Contracts.Language.GetLanguage("en"));
+                        return localizationClient.GetLocalizedValue(id, RentaRel.BusinessPlatform.Application.Contracts.Language.TryGetLanguage(language, out languageInstance) ? languageInstance : RentaRel.BusinessPlatform.Application.Contracts.Language.GetLanguage("en"));
                     }
             };
         }

@@ -1,5 +1,5 @@
-using VSoft.Framework.Mvc.Configs;
-using VSoft.Framework.Mvc.Configs.Interfaces;
+using RentaRel.Framework.Mvc.Configs;
+using RentaRel.Framework.Mvc.Configs.Interfaces;
 
 namespace VBP_WebUI
 {

@@ -1,6 +1,6 @@
 using System.Web.Mvc;
-using VSoft.Framework.Mvc.Configs;
-using VSoft.Framework.Mvc.Configs.Interfaces;
+using RentaRel.Framework.Mvc.Configs;
+using RentaRel.Framework.Mvc.Configs.Interfaces;
 
 namespace VBP_WebUI
 {

@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using System.Globalization;
-using VSoft.BusinessPlatform.Application.Contracts;
-using VSoft.BusinessPlatform.Application.Contracts.Configuration;
-using VSoft.Framework.Mvc.Configs;
-using VSoft.Framework.Mvc.Configs.Interfaces;
-using VSoft.Framework.Mvc.Localization;
+using RentaRel.BusinessPlatform.Application.Contracts;
+using RentaRel.BusinessPlatform.Application.Contracts.Configuration;
+using RentaRel.Framework.Mvc.Configs;
+using RentaRel.Framework.Mvc.Configs.Interfaces;
+using RentaRel.Framework.Mvc.Localization;
 
 namespace VBP_WebUI
 {

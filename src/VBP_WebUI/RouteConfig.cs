@@ -3,9 +3,9 @@ using System.Web;
 using System.Web.Routing;
 using VBP_WebUI.Features;
 using MvcCodeRouting;
-using VSoft.Framework.Mvc.Configs;
-using VSoft.Framework.Mvc.Configs.Interfaces;
-using VSoft.Framework.Mvc.Localization;
+using RentaRel.Framework.Mvc.Configs;
+using RentaRel.Framework.Mvc.Configs.Interfaces;
+using RentaRel.Framework.Mvc.Localization;
 
 namespace VBP_WebUI
 {

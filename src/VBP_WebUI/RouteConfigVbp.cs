@@ -1,9 +1,9 @@
 using System.Web.Routing;
 using VBP_WebUI.Features.Home;
 using MvcCodeRouting;
-using VSoft.Framework.Mvc.Configs;
-using VSoft.Framework.Mvc.Configs.Attributes;
-using VSoft.Framework.Mvc.Configs.Interfaces;
+using RentaRel.Framework.Mvc.Configs;
+using RentaRel.Framework.Mvc.Configs.Attributes;
+using RentaRel.Framework.Mvc.Configs.Interfaces;
 
 namespace VBP_WebUI
 {

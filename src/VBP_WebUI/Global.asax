@@ -1,0 +1,1 @@
+<%@ Application Inherits="VBP_WebUI.MvcApplication" Language="C#" %>

@@ -1,0 +1,10 @@
+// Stands in for the platform: navigation data of one kind of its controls.
+using System;
+
+namespace RentaRel.BusinessPlatform.Common.Navigation.Data
+{
+    [Serializable]
+    public class WelcomeNavigationData : EventArgNavigation
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stands in for the platform: a marker its pages and masters carry.
+namespace RentaRel.BusinessPlatform.Common.Web.Interfaces
+{
+    public interface IDontCheckRights
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stands in for the platform: marks the project's own application module.
+namespace RentaRel.Framework.Mvc
+{
+    public interface IProjectSpecifiedHttpApplication
+    {
+    }
+}
