@@ -7,7 +7,7 @@ export VBP_URL=http://127.0.0.1:$PORT
 LOG=$(mktemp)
 ./run.sh > "$LOG" 2>&1 &
 SITE_PID=$!
-trap 'kill $SITE_PID 2>/dev/null; wait $SITE_PID 2>/dev/null; rm -f "$LOG"' EXIT
+trap 'kill $SITE_PID 2>/dev/null; rm -f "$LOG"' EXIT
 for i in $(seq 180); do
     curl -sf -o /dev/null "$VBP_URL/resources/language" && break
     kill -0 $SITE_PID 2>/dev/null || { cat "$LOG"; exit 1; }
