@@ -1,5 +1,4 @@
 // Stands in for the platform: an error page's message.
-using System;
 using System.Web;
 using System.Web.UI;
 
