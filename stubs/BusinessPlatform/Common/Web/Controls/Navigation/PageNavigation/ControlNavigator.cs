@@ -40,11 +40,10 @@ namespace RentaRel.BusinessPlatform.Common.Web.Controls.Navigation.PageNavigatio
                 ViewState["Index"] = FirstControlIndex;
                 ViewState["Data"] = CreateAgrument4FirstControl?.Invoke();
             }
+            var current = CurrentControl;
             foreach (var control in Controls.OfType<UCBaseControl>())
-            {
-                control.Visible = control == CurrentControl;
-                control.NavigationData = (EventArgNavigation)ViewState["Data"];
-            }
+                control.Visible = control == current;
+            current.NavigationData = (EventArgNavigation)ViewState["Data"];
             base.OnPreRender(e);
         }
     }
