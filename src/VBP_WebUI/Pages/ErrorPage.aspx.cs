@@ -61,10 +61,9 @@ namespace VBP_WebUI.Pages
                 var securityWebConfiguration = ObjectBuilder.GetInstance<ISecurityWebConfiguration>();
 
                 // With ErrorLevel Off, or Common outside design mode, only the user-defined
-                // informer is shown. The cast throws if Session["DESIGN_MODE"] is missing or not a
-                // bool.
+                // informer is shown. A missing Session["DESIGN_MODE"] counts as outside design mode.
                 if (securityWebConfiguration.ErrorLevel == ErrorLevel.Off ||
-                    (securityWebConfiguration.ErrorLevel == ErrorLevel.Common && !(bool) Session["DESIGN_MODE"]))
+                    (securityWebConfiguration.ErrorLevel == ErrorLevel.Common && !(Session["DESIGN_MODE"] is true)))
                 {
                     //if user's defined error informer for case of error display it and quit immediately
                     Control userCustomErrorInformerControl = new UserErrorInformer();
