@@ -51,8 +51,7 @@ namespace VBP_WebUI.Diagnostics.Security
 
             if (invalidActionsListArray.Any())
             {
-                // string.Join never returns null, so the ?? fallback never applies.
-                invalidActionsList = string.Join("\n", invalidActionsListArray) ?? "";
+                invalidActionsList = string.Join("\n", invalidActionsListArray);
                 return false;
             }
 
@@ -86,7 +85,7 @@ namespace VBP_WebUI.Diagnostics.Security
 
             if (invalidActionsListArray.Any())
             {
-                invalidActionsList = string.Join("\n", invalidActionsListArray) ?? "";
+                invalidActionsList = string.Join("\n", invalidActionsListArray);
                 return false;
             }
 
@@ -120,7 +119,7 @@ namespace VBP_WebUI.Diagnostics.Security
 
             if (invalidActionsListArray.Any())
             {
-                invalidActionsList = string.Join("\n", invalidActionsListArray) ?? "";
+                invalidActionsList = string.Join("\n", invalidActionsListArray);
                 return false;
             }
 
