@@ -28,14 +28,14 @@ namespace VBP_WebUI.Diagnostics.Security
         public static bool AllControllerActionsHaveRightsAttribute(out string invalidActionsList)
         {
             invalidActionsList = null;
-            var invalidActionsListArray = new List<string>();
+            var invalidActions = new List<string>();
             foreach (var controllerType in ControllerTypes)
                 if (!controllerType.IsDefined(typeof(PermissionsAttribute), true) &&
                     !controllerType.IsDefined(typeof(DynamicRights), true) &&
                     !controllerType.IsDefined(typeof(AllowAnonymousAttribute), true) &&
                     !controllerType.IsDefined(typeof(AuthorizeAttribute), true) &&
                     !controllerType.IsDefined(typeof(NonActionAttribute), true))
-                    invalidActionsListArray.AddRange(
+                    invalidActions.AddRange(
                         Array.FindAll(
                                 controllerType.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly),
                                 methodInfo => typeof(ActionResult).IsAssignableFrom(methodInfo.ReturnType))
@@ -49,9 +49,9 @@ namespace VBP_WebUI.Diagnostics.Security
                             .Select(a => controllerType.FullName + "." + a.Name)
                             .ToList());
 
-            if (invalidActionsListArray.Any())
+            if (invalidActions.Any())
             {
-                invalidActionsList = string.Join("\n", invalidActionsListArray);
+                invalidActionsList = string.Join("\n", invalidActions);
                 return false;
             }
 
@@ -65,13 +65,13 @@ namespace VBP_WebUI.Diagnostics.Security
         public static bool AllControllerActionsHaveRequestMethodAttribute(out string invalidActionsList)
         {
             invalidActionsList = null;
-            var invalidActionsListArray = new List<string>();
+            var invalidActions = new List<string>();
 
             foreach (var controllerType in ControllerTypes)
                 if (!controllerType.IsDefined(typeof(HttpPostAttribute), true) &&
                     !controllerType.IsDefined(typeof(HttpGetAttribute), true) &&
                     !controllerType.IsDefined(typeof(NonActionAttribute), true))
-                    invalidActionsListArray.AddRange(
+                    invalidActions.AddRange(
                             Array.FindAll(
                                     controllerType.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly),
                                     methodInfo => typeof(ActionResult).IsAssignableFrom(methodInfo.ReturnType))
@@ -83,9 +83,9 @@ namespace VBP_WebUI.Diagnostics.Security
                                 .Select(a => controllerType.FullName + "." + a.Name)
                                 .ToList());
 
-            if (invalidActionsListArray.Any())
+            if (invalidActions.Any())
             {
-                invalidActionsList = string.Join("\n", invalidActionsListArray);
+                invalidActionsList = string.Join("\n", invalidActions);
                 return false;
             }
 
@@ -99,11 +99,11 @@ namespace VBP_WebUI.Diagnostics.Security
         public static bool AllControllerActionsHaveValidateAntiForgeryTokenAttribute(out string invalidActionsList)
         {
             invalidActionsList = null;
-            var invalidActionsListArray = new List<string>();
+            var invalidActions = new List<string>();
 
             foreach (var controllerType in ControllerTypes)
             {
-                invalidActionsListArray.AddRange(
+                invalidActions.AddRange(
                     Array.FindAll(
                             controllerType.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly),
                             methodInfo => typeof(ActionResult).IsAssignableFrom(methodInfo.ReturnType))
@@ -117,9 +117,9 @@ namespace VBP_WebUI.Diagnostics.Security
                         .ToList());
             }
 
-            if (invalidActionsListArray.Any())
+            if (invalidActions.Any())
             {
-                invalidActionsList = string.Join("\n", invalidActionsListArray);
+                invalidActionsList = string.Join("\n", invalidActions);
                 return false;
             }
 
