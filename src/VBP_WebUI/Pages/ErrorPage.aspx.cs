@@ -1,5 +1,4 @@
 using System;
-using System.Web.UI;
 using System.Web.UI.WebControls;
 using RentaRel.BusinessPlatform.Common.Web.Interfaces;
 using RentaRel.BusinessPlatform.Common.Web.Security;
@@ -41,19 +40,16 @@ namespace VBP_WebUI.Pages
             //If exception is type of concurent save exception show classic Error Page with message about it
             if (ex?.GetType() == typeof(FormConcurentSaveException))
             {
-                Control concurentSaveControl = new ConcurentSaveErrorInformer();
-                Content.Controls.Add(concurentSaveControl);
+                Content.Controls.Add(new ConcurentSaveErrorInformer());
             }
             else if (ex?.GetType() == typeof(DataElementNotLoadedException))
             {
-                Control dataElementNotLoadedControl = new DataElementNotLoadedErrorInformer(ex);
-                this.Content.Controls.Add(dataElementNotLoadedControl);
+                Content.Controls.Add(new DataElementNotLoadedErrorInformer(ex));
             }
             else if (ex?.GetType() == typeof(MoreThanDefaultNumberOfColumnsException))
             {
                 MoreThanDefaultNumberOfColumnsException exc = (MoreThanDefaultNumberOfColumnsException)ex;
-                Control moreThanDefaultNumberOfColumns = new MoreThanDefaultNumberOfColumnsErrorInformer(exc.DefaultColumnsNumber);
-                this.Content.Controls.Add(moreThanDefaultNumberOfColumns);
+                Content.Controls.Add(new MoreThanDefaultNumberOfColumnsErrorInformer(exc.DefaultColumnsNumber));
 
             }
             else
@@ -66,15 +62,13 @@ namespace VBP_WebUI.Pages
                     (securityWebConfiguration.ErrorLevel == ErrorLevel.Common && !(Session["DESIGN_MODE"] is true)))
                 {
                     //if user's defined error informer for case of error display it and quit immediately
-                    Control userCustomErrorInformerControl = new UserErrorInformer();
-                    this.Content.Controls.Add(userCustomErrorInformerControl);
+                    Content.Controls.Add(new UserErrorInformer());
                     return;
                 }
 
                 // Reached for any other ErrorLevel, or Common in design mode: full application
                 // error details.
-                Control appErrorInformerControl = new AppErrorInformer();
-                this.Content.Controls.Add(appErrorInformerControl);
+                Content.Controls.Add(new AppErrorInformer());
 
             }
         }
