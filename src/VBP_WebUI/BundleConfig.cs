@@ -1,3 +1,4 @@
+using RentaRel.BusinessPlatform.Application.Contracts;
 using RentaRel.BusinessPlatform.Core.VersionServer.Predefined.System;
 using RentaRel.Framework;
 using RentaRel.Framework.Mvc.Configs;
@@ -19,7 +20,7 @@ namespace VBP_WebUI
         {
             // The client is resolved once, when configuration is built, and the same instance is
             // captured by the value loader for all later requests.
-            var localizationClient = ObjectBuilder.GetInstance<RentaRel.BusinessPlatform.Application.Contracts.IApplicationLocalizationClient>();
+            var localizationClient = ObjectBuilder.GetInstance<IApplicationLocalizationClient>();
 
             return new JavaScriptLocalizationConfiguration
             {
@@ -35,10 +36,10 @@ namespace VBP_WebUI
                 ValueLoader =
                     (id, language) =>
                     {
-                        RentaRel.BusinessPlatform.Application.Contracts.Language languageInstance;
+                        Language languageInstance;
                         // Unknown or unparsable language codes fall back to English, so every key
                         // in the script always gets a value lookup in some language.
-                        return localizationClient.GetLocalizedValue(id, RentaRel.BusinessPlatform.Application.Contracts.Language.TryGetLanguage(language, out languageInstance) ? languageInstance : RentaRel.BusinessPlatform.Application.Contracts.Language.GetLanguage("en"));
+                        return localizationClient.GetLocalizedValue(id, Language.TryGetLanguage(language, out languageInstance) ? languageInstance : Language.GetLanguage("en"));
                     }
             };
         }
