@@ -71,11 +71,10 @@ namespace VBP_WebUI
                 LocalizationHelper.SetupCultureInfo(new HttpRequestWrapper(context.Request));
 
                 var currentLanguages = context.Request.QueryString.GetValues("language");
-                var encoding = System.Text.Encoding.UTF8;
                 // Only the first "language" query value is used; a missing parameter means
                 // English.
                 var language = currentLanguages?.FirstOrDefault() ?? "en";
-                var bytes = encoding.GetBytes(JavaScriptLocalization.BuildJavaScript(language));
+                var bytes = System.Text.Encoding.UTF8.GetBytes(JavaScriptLocalization.BuildJavaScript(language));
 
                 using (var stream = new System.IO.MemoryStream(bytes))
                 {
